@@ -11,6 +11,8 @@ using Infragistics.Controls;
 
 using Tools = Microsoft.Windows.Design;
 
+[assembly: ProvideMetadata(typeof(Infragistics.Controls.BarcodesDesign.MetadataStore))]
+
 namespace Infragistics.Controls.BarcodesDesign
 {
 	internal class MetadataStore : Microsoft.Windows.Design.Metadata.IProvideAttributeTable
