@@ -15,7 +15,7 @@ using Xunit;
 // The usage address is a process-wide environment variable, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace Infragistics.Controls.BarcodesDesign.Tests
+namespace Barcodes.Design.Tests
 {
 	public class MetadataStoreTests
 	{
