@@ -26,8 +26,9 @@ namespace DesignerHost
 
 			foreach (Type type in table.AttributeTypes)
 			{
-				ToolboxBrowsableAttribute browsable = table.GetCustomAttributes(type).OfType<ToolboxBrowsableAttribute>().First();
-				ToolboxCategoryAttribute category = table.GetCustomAttributes(type).OfType<ToolboxCategoryAttribute>().FirstOrDefault();
+				Attribute[] attributes = table.GetCustomAttributes(type).ToArray();
+				ToolboxBrowsableAttribute browsable = attributes.OfType<ToolboxBrowsableAttribute>().First();
+				ToolboxCategoryAttribute category = attributes.OfType<ToolboxCategoryAttribute>().FirstOrDefault();
 				Console.WriteLine("{0}: {1}{2}{3}", type.FullName, browsable.Browsable ? "shown" : "hidden",
 					browsable.Behavior == null ? "" : " (" + browsable.Behavior + ")",
 					category == null ? "" : ", toolbox category \"" + category.CategoryPath + "\"");
