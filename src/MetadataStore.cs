@@ -107,7 +107,11 @@ namespace Infragistics.Controls.BarcodesDesign
 			{
 				// Host detection is by exact, case-sensitive process module name. Any other host,
 				// or a differently cased name, takes the non-Visual Studio path.
-				bool isVS = System.Diagnostics.Process.GetCurrentProcess().MainModule.ModuleName.Equals("devenv.exe");
+				bool isVS;
+				using (System.Diagnostics.Process process = System.Diagnostics.Process.GetCurrentProcess())
+				{
+					isVS = process.MainModule.ModuleName.Equals("devenv.exe");
+				}
 				bool supportsToolboxBrowsableBehavior = ToolboxBrowsableBehaviorType != null;
 
 				Microsoft.Windows.Design.Metadata.AttributeTableBuilder builder = new Microsoft.Windows.Design.Metadata.AttributeTableBuilder();
