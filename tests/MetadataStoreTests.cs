@@ -66,8 +66,9 @@ namespace Barcodes.Design.Tests
 			foreach (Type type in table.AttributeTypes)
 			{
 				string expected = Controls.Contains(type.Name) ? "Barcodes" : SupportingControls.Contains(type.Name) ? "Barcodes Supporting Controls" : null;
-				ToolboxBrowsableAttribute browsable = table.GetCustomAttributes(type).OfType<ToolboxBrowsableAttribute>().Single();
-				ToolboxCategoryAttribute category = table.GetCustomAttributes(type).OfType<ToolboxCategoryAttribute>().SingleOrDefault();
+				Attribute[] attributes = table.GetCustomAttributes(type).ToArray();
+				ToolboxBrowsableAttribute browsable = attributes.OfType<ToolboxBrowsableAttribute>().Single();
+				ToolboxCategoryAttribute category = attributes.OfType<ToolboxCategoryAttribute>().SingleOrDefault();
 				Assert.True((expected != null) == browsable.Browsable, type.Name);
 				Assert.Null(browsable.Behavior);
 				Assert.Equal(expected, category == null ? null : category.CategoryPath);
