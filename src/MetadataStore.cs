@@ -161,7 +161,7 @@ namespace Infragistics.Controls.BarcodesDesign
 
 				// Hidden type. The empty literal makes shouldAddIfNotVS false, so it is hidden in
 				// every host.
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -179,7 +179,7 @@ namespace Infragistics.Controls.BarcodesDesign
 				// toolbox. Its common properties still get descriptions and categories here.
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "XamBarcode");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -235,13 +235,13 @@ namespace Infragistics.Controls.BarcodesDesign
 				// and no telemetry.
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "Gf256");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "GfArithmetics");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -291,7 +291,7 @@ namespace Infragistics.Controls.BarcodesDesign
 				// types, which all use the base namespace.
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes.AutomationPeers." + "XamBarcodeAutomationPeer");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -307,13 +307,13 @@ namespace Infragistics.Controls.BarcodesDesign
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "ResourceHelper");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "Module");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -395,7 +395,7 @@ namespace Infragistics.Controls.BarcodesDesign
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "DataChangedEventArgs");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -405,7 +405,7 @@ namespace Infragistics.Controls.BarcodesDesign
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "Code39Encoder");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
@@ -443,13 +443,13 @@ namespace Infragistics.Controls.BarcodesDesign
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "Gs1Helper");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 
 				xamBarcodeType =  assembly.GetType("Infragistics.Controls.Barcodes." + "Gf64");
 
-				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty((string)"")); 
+				toolboxBrowserableAttribute = ConstructToolboxBrowsableAttribute(isVS, supportsToolboxBrowsableBehavior, true, false, !string.IsNullOrEmpty(""));
 
 				builder.AddCustomAttributes(xamBarcodeType, new Attribute[] { toolboxBrowserableAttribute });
 				
