@@ -29,9 +29,9 @@ namespace Infragistics.Controls.BarcodesDesign
 		// CanBeAdded = 1, 
 		// Disabled = 2
 		private static byte 
-			_toolBoxBrowsableBehaviur_AddedByDefault = 0,
+			_toolBoxBrowsableBehavior_AddedByDefault = 0,
 			_toolBoxBrowsableBehavior_CanBeAdded = 1, 
-			_toolBoxBrowsableBehaviur_Disabled = 2;
+			_toolBoxBrowsableBehavior_Disabled = 2;
 		
 		
 
@@ -63,13 +63,13 @@ namespace Infragistics.Controls.BarcodesDesign
 				{
 					// Hidden and not addable. This is the path used for helper types in Visual
 					// Studio when the behavior enum is available.
-					toolBoxBrowsableBehaviour = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_Disabled);
+					toolBoxBrowsableBehaviour = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_Disabled);
 				}
 				// AddedByDefault
 				else 
 				{
 					// Not hidden, so the type is placed in the toolbox automatically.
-					toolBoxBrowsableBehaviour = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehaviur_AddedByDefault);
+					toolBoxBrowsableBehaviour = Enum.ToObject(ToolboxBrowsableBehaviorType, _toolBoxBrowsableBehavior_AddedByDefault);
 				}
 				// If we've created instance of ToolBoxBrowsableBehavior
 				if (toolBoxBrowsableBehaviour != null)
